@@ -1712,8 +1712,7 @@ public class oilconreport :  IILBO, IContext, IIlboCallOut
         {
             try
             { 
-                ISessionManager objISessionManager;				
-                objISessionManager = (ISessionManager)(System.Web.HttpContext.Current.Session["SessionManager"]);
+                ISessionManager objISessionManager = (ISessionManager)System.Web.HttpContext.Current.Session["SessionManager"];
                 IMessage objIMsg = objISessionManager.GetMessageObject();
                 
                 objIMsg.AddMessage(sErrNumber, sErrMessage, sMethod, string.Empty, "5");
